@@ -13,7 +13,6 @@ using Leadtools.WinForms;
 
 using BriteTix.Common;
 using BriteTix.Controls;
-using BriteTix.Processes;
 
 namespace BriteTix.UI
 {

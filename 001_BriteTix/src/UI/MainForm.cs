@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -16,6 +17,67 @@ namespace BriteTix.UI
 {
     public partial class MainForm : Form
     {
+        #region Fields, state and constructor
+
+        private ProjectDataClass _projectData;
+        private Dictionary<int, bool> DisabledItems = new Dictionary<int, bool>();
+        private bool resizebegun;
+        private Point _mouseLocation;
+        private FileDialogExtender _extender = new FileDialogExtender();
+
+        public LocalActivateData LocalActivateData;
+
+        public MainForm()
+        {
+            // The project comes first: under Mono the form is scaled, and so resized, inside
+            // InitializeComponent, and the resize handler reads the project.
+            LocalActivateData = new LocalActivateData();
+            RefreshRegisteredVersionStatus();
+            _projectData = new ProjectDataClass(IsRegisteredVersion);
+            InitializeComponent();
+        }
+
+        internal ProjectDataClass ProjectData
+        {
+            get { return _projectData; }
+        }
+
+        /// <summary>Set only by RefreshRegisteredVersionStatus.</summary>
+        public bool IsRegisteredVersion { get; private set; }
+
+        /// <summary>
+        /// Registered only when the stored activate code is the one this machine's generate code
+        /// gives; the project learns the state, so exports keep the watermark until then.
+        /// </summary>
+        public void RefreshRegisteredVersionStatus()
+        {
+            IsRegisteredVersion = LocalActivateData.LocalActivateCode == LocalActivateData.OriginalActivateCode;
+            if (_projectData != null) _projectData.IsRegisteredVersion = IsRegisteredVersion;
+        }
+
+        /// <summary>True once the check host has answered a ping.</summary>
+        public bool IsConnectToInet { get; private set; }
+
+        private string urlCheckAccessToInternet
+        {
+            get { return Consts.GetSettingsParam("UrlCheckAccessToInternet"); }
+        }
+
+        private void PingCompletedCallback(object sender, PingCompletedEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new PingCompletedEventHandler(PingCompletedCallback), sender, e);
+                return;
+            }
+            IsConnectToInet = !e.Cancelled && e.Error == null && e.Reply != null && e.Reply.Status == IPStatus.Success;
+            pnlLinks.Enabled = IsConnectToInet;
+            lblWait.Visible = false;
+            ((IDisposable)sender).Dispose();
+        }
+
+        #endregion
+
         #region Mode Remover Label On/Off
 
         private void RefreshToolBox(bool OnlySelectedTab)
@@ -83,10 +145,18 @@ namespace BriteTix.UI
                 this.Refresh();
                 Ping pinger = new Ping();
                 pinger.PingCompleted += new PingCompletedEventHandler(PingCompletedCallback);
-                // Cancel Ping Operation
-                pinger.SendAsyncCancel();
                 // Send Association Check Message
-                pinger.SendAsync(urlCheckAccessToInternet, null);
+                try
+                {
+                    pinger.SendAsync(urlCheckAccessToInternet, null);
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    // Mono throws at once for a host name that doesn't resolve, where .NET reports it
+                    // through PingCompleted; it ends as a failed reply does.
+                    lblWait.Visible = false;
+                    pinger.Dispose();
+                }
             }
 
             // ToolBoxSizePanel
@@ -136,7 +206,7 @@ namespace BriteTix.UI
                 ntbGreenDropper.Value = ProjectData.ToolBoxState.BrightnessFactor;
                 micRemoveGreen.ImageIndex = ProjectData.ToolBoxState.EraseGreen ? 2 : 0;
                 micAddGreen.ImageIndex = !ProjectData.ToolBoxState.EraseGreen ? 2 : 0;
-                micCircleBrush.ImageIndex = ProjectData.ToolBoxState.Figure == EraseGreenFigure.Circle && ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.EraseGreen ? 1 : 0;
+                micCircleBrush.ImageIndex = ProjectData.ToolBoxState.Figure == EraseGreenFigure.Round && ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.EraseGreen ? 1 : 0;
                 micVLBrush.ImageIndex = ProjectData.ToolBoxState.Figure == EraseGreenFigure.VerticalLine && ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.EraseGreen ? 1 : 0;
                 micHLBrush.ImageIndex = ProjectData.ToolBoxState.Figure == EraseGreenFigure.HorizontalLine && ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.EraseGreen ? 1 : 0;
                 pBtnRegMode.Down = !ProjectData.ToolBoxState.GBViewMode;
