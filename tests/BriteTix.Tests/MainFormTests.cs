@@ -35,3 +35,66 @@ namespace BriteTix.Tests
         }
     }
 }
+
+namespace BriteTix.Tests
+{
+    using System;
+    using System.Diagnostics;
+    using System.Windows.Forms;
+    using BriteTix.Properties;
+    using BriteTix.UI;
+    using Xunit;
+
+    [Collection("WinForms")]
+    public class RegistrationAndLinksTests
+    {
+        [Fact]
+        public void AWrongPhoneCodeLeavesTheProgramUnregistered()
+        {
+            using (MainForm form = new MainForm())
+            {
+                string oldCode = form.LocalActivateData.LocalActivateCode;
+                try
+                {
+                    // As the activation dialog applies a typed code.
+                    form.LocalActivateData.LocalActivateCode = "WRONG-CODE";
+                    form.RefreshRegisteredVersionStatus();
+
+                    Assert.False(form.IsRegisteredVersion);
+                    Assert.False(form.ProjectData.IsRegisteredVersion);
+                }
+                finally
+                {
+                    form.LocalActivateData.LocalActivateCode = oldCode;
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("localhost", true)]
+        [InlineData("no-such-host.invalid", false)]
+        public void TheLinksTabIsEnabledOnceTheCheckHostAnswers(string host, bool enabled)
+        {
+            object oldHost = Settings.Default["UrlCheckAccessToInternet"];
+            Settings.Default["UrlCheckAccessToInternet"] = host;
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Label wait = MainFormTests.Find<Label>(form, "lblWait");
+                    Stopwatch clock = Stopwatch.StartNew();
+                    do Application.DoEvents(); while (wait.Visible && clock.ElapsedMilliseconds < 15000);
+
+                    Assert.False(wait.Visible);
+                    Assert.Equal(enabled, MainFormTests.Find<Panel>(form, "pnlLinks").Enabled);
+                    Assert.Equal(enabled, form.IsConnectToInet);
+                }
+            }
+            finally
+            {
+                Settings.Default["UrlCheckAccessToInternet"] = oldHost;
+            }
+        }
+    }
+}

@@ -124,7 +124,14 @@ namespace BriteTix.Common
         {
             get
             {
-                return Consts.UrlToActivateServer;
+                if (!String.IsNullOrEmpty(Consts.GetSettingsParam("UrlToActivateServer")))
+                {
+                    return Consts.GetSettingsParam("UrlToActivateServer");
+                }
+                else
+                {
+                    return Consts.UrlToActivateServer;
+                }
             }
         }
 

@@ -69,7 +69,9 @@ namespace BriteTix.UI
 			// as an invalid link and returns false.
 			try
 			{
-				System.Diagnostics.Process.Start(Link);
+				// Mono's shell execute doesn't reach xdg-open on Linux (it throws), so the link is handed to it there.
+				if (Environment.OSVersion.Platform == PlatformID.Unix && Link.Length > 0) System.Diagnostics.Process.Start("xdg-open", "\"" + Link + "\"");
+				else System.Diagnostics.Process.Start(Link);
 				return true;
 			}
 			catch
