@@ -145,6 +145,7 @@ namespace BriteTix.UI
                 this.Refresh();
                 Ping pinger = new Ping();
                 pinger.PingCompleted += new PingCompletedEventHandler(PingCompletedCallback);
+                // A new Ping has nothing to cancel, and under Mono SendAsyncCancel throws then.
                 // Send Association Check Message
                 try
                 {
