@@ -37,8 +37,6 @@ namespace System.Management
             _items = items;
         }
 
-        public int Count { get { return _items.Count; } }
-
         public IEnumerator GetEnumerator()
         {
             return _items.GetEnumerator();

@@ -17,11 +17,9 @@ namespace WIA
     {
         internal readonly List<object> Items = new List<object>();
 
-        /// <summary>Index 0 appends, as the program uses it; other indices are 1-based positions.</summary>
         public void Add(ref object value, int index)
         {
-            if (index <= 0 || index > Items.Count) Items.Add(value);
-            else Items.Insert(index - 1, value);
+            Items.Add(value);
         }
     }
 

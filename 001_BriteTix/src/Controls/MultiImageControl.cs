@@ -54,7 +54,7 @@ namespace BriteTix.Controls
         }
 
         /// <summary>The index of the image shown now.</summary>
-        public int ShownImageIndex
+        private int ShownImageIndex
         {
             get
             {
