@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using BriteTix.UI;
 using Xunit;
@@ -31,6 +33,21 @@ namespace BriteTix.Tests
                 Assert.Equal(Cursors.Hand, Find<Label>(form, "ImportButton").Cursor);
                 Assert.Equal(Cursors.Default, Find<Label>(form, "ExportProjectButton").Cursor);
                 Assert.False(form.IsRegisteredVersion);
+            }
+        }
+
+        [Fact]
+        public void TheSizeTabNotesTheLargestPaperSizeThePhotoFills()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                // As the import handler: the photo is imported, then the viewer and tool box refresh.
+                form.ProjectData.ImportOriginalImage(ProjectDataTests.MakePhoto(1500, 2100, 300, Color.Green, Color.Red));
+                typeof(MainForm).GetMethod("RefreshPictureViewer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+
+                Assert.True(Find<Panel>(form, "pnlRecommendedSize").Visible);
+                Assert.EndsWith("photo is 5\" x 7\"", Find<Label>(form, "lRecommendedSize").Text);
             }
         }
     }

@@ -170,6 +170,7 @@ namespace BriteTix.UI
                 btnSizeOrientPosition.ImageIndex = ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.MovePicture ? 1 : 0;
                 edtSizeOrientZoom.Value = ProjectData.Zoom;
                 int min = 100;
+                pnlRecommendedSize.Visible = false;
                 foreach (Control control in SizesPanel.Controls)
                 {
                     MultiImageControl mic = control as MultiImageControl; 
@@ -188,11 +189,15 @@ namespace BriteTix.UI
                         if (lblSize != null)
                             lblSize.ForeColor = !sizeImageIsOk && sizeInchIndex != ProjectData.ToolBoxState.InchSizeIndex
                                 ? Color.Gray : Color.Black;
-                        // This is overwritten for every size control, so the last control in
-                        // SizesPanel.Controls decides the note.
-                        pnlRecommendedSize.Visible = sizeImageIsOk;
-                        lRecommendedSize.Text = sizeImageIsOk ? "Note: Maximum Recommended Size for this" +
-                            String.Format("     photo is {0}\" x {1}\"", Consts.InchSizes[sizeInchIndex].Width, Consts.InchSizes[sizeInchIndex].Height) : "";
+                        // SizesPanel.Controls holds the sizes from the smallest (Tag 4) up, so the
+                        // last size the photo fills is the largest, and it names the note.
+                        if (sizeImageIsOk)
+                        {
+                            min = sizeInchIndex;
+                            pnlRecommendedSize.Visible = true;
+                            lRecommendedSize.Text = "Note: Maximum Recommended Size for this" +
+                                String.Format("     photo is {0}\" x {1}\"", Consts.InchSizes[sizeInchIndex].Width, Consts.InchSizes[sizeInchIndex].Height);
+                        }
                     }
                 }
             }
