@@ -166,6 +166,50 @@ namespace BriteTix.Tests
             }
         }
 
+        [Fact]
+        public void APaperSizeChangeFitsTheBackgroundToTheNewFrame()
+        {
+            // A 3.5" x 5" photo whose background is fitted to that frame, then set to 2.5" x 3".
+            ProjectDataClass project = Imported(MakePhoto(350, 500, 100, Color.FromArgb(20, 200, 30), Color.FromArgb(200, 30, 30)));
+            project.AutoGreenDropper(false);
+            project.ImportBackground(MakePhoto(400, 533, 100, Color.Blue, Color.Blue));
+            project.GetViewImage(ViewerHeight);
+
+            project.ToolBoxState.InchSizeIndex = 4;
+            project.ClearPreprocessedImage();
+            project.GetViewImage(ViewerHeight);
+
+            using (Bitmap exported = Export(project, 0))
+            {
+                Assert.Equal(750, exported.Width);
+                Color corner = exported.GetPixel(745, 895);
+                Assert.True(corner.B > 200 && corner.R < 60 && corner.G < 60, "right edge " + corner);
+            }
+        }
+
+        [Fact]
+        public void PrintHandsTheExportedPortraitToTheWizard()
+        {
+            ProjectDataClass project = SmallProject();
+            // As the print handler: exported as TIFF to a temporary file, then printed.
+            string file = Path.GetTempFileName();
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                project.Export(file, 1);
+                project.Print(file);
+            }
+            finally
+            {
+                Console.SetOut(console);
+                File.Delete(file);
+            }
+
+            Assert.Equal("Photo printing wizard: " + file + " 750x900", output.ToString().Trim());
+        }
+
         [Theory]
         [InlineData(ImageColorMode.BlackAndWhite)]
         [InlineData(ImageColorMode.Sepia)]

@@ -534,6 +534,8 @@ namespace BriteTix.Common
                     }
                     _DefaultTopLeft.X = -(_newSize.Width - _preprocessedImage.Width) / 2;
                     _DefaultTopLeft.Y = -(_newSize.Height - _preprocessedImage.Height) / 2;
+                    // The background is fitted again to the photo's new frame.
+                    PreProcessBackground(true, true);
 
                     if (!IsLoad)
                     {
