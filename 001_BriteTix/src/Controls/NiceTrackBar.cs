@@ -139,7 +139,7 @@ namespace BriteTix.Controls
             Rectangle thumb = new Rectangle(x - ThumbWidth / 2, track.Top - 6, ThumbWidth, 12);
             e.Graphics.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.ControlDarkDark, thumb);
             TextRenderer.DrawText(e.Graphics, _value.ToString(), Font, new Rectangle(Width - ValueRoom, 0, ValueRoom, Height), ForeColor,
-                TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
 
         protected override void OnGotFocus(EventArgs e) { Invalidate(); base.OnGotFocus(e); }
