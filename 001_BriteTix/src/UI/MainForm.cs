@@ -170,7 +170,6 @@ namespace BriteTix.UI
                 btnSizeOrientPosition.ImageIndex = ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.MovePicture ? 1 : 0;
                 edtSizeOrientZoom.Value = ProjectData.Zoom;
                 int min = 100;
-                pnlRecommendedSize.Visible = false;
                 foreach (Control control in SizesPanel.Controls)
                 {
                     MultiImageControl mic = control as MultiImageControl; 
@@ -189,17 +188,15 @@ namespace BriteTix.UI
                         if (lblSize != null)
                             lblSize.ForeColor = !sizeImageIsOk && sizeInchIndex != ProjectData.ToolBoxState.InchSizeIndex
                                 ? Color.Gray : Color.Black;
-                        // SizesPanel.Controls holds the sizes from the smallest (Tag 4) up, so the
-                        // last size the photo fills is the largest, and it names the note.
+                        // SizesPanel.Controls holds the sizes from the smallest (Tag 4) up, so min
+                        // ends at the largest size the photo fills, and that size names the note.
                         if (sizeImageIsOk)
-                        {
                             min = sizeInchIndex;
-                            pnlRecommendedSize.Visible = true;
-                            lRecommendedSize.Text = "Note: Maximum Recommended Size for this" +
-                                String.Format("     photo is {0}\" x {1}\"", Consts.InchSizes[sizeInchIndex].Width, Consts.InchSizes[sizeInchIndex].Height);
-                        }
                     }
                 }
+                pnlRecommendedSize.Visible = min < Consts.InchSizes.Length;
+                lRecommendedSize.Text = min < Consts.InchSizes.Length ? "Note: Maximum Recommended Size for this" +
+                    String.Format("     photo is {0}\" x {1}\"", Consts.InchSizes[min].Width, Consts.InchSizes[min].Height) : "";
             }
 
             // ToolBoxEraseGreenPanel
