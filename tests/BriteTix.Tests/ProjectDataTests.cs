@@ -268,6 +268,26 @@ namespace BriteTix.Tests
         }
 
         [Fact]
+        public void GreenDropperErasesTheSampledColourOnlyInsideTheSelection()
+        {
+            ProjectDataClass project = Imported(MakePhoto(750, 900, 300, Color.FromArgb(20, 200, 30), Color.FromArgb(200, 30, 30)));
+            project.ToolBoxState.Tab = Consts.ToolBoxTabsEnum.EraseGreen;
+            project.GetViewImage(ViewerHeight);
+            // The view is a third of the photo's 750 x 900 frame, so this selection covers 15..135.
+            project.BeginSelectRectRegion(5, 5);
+            project.DrawRectRegion(45, 45, project.ViewImage);
+            IRasterImage mask = Mask(project);
+
+            project.GreenDropper(20, 20);
+            Assert.Equal(Color.White.ToArgb(), mask.GetPixelColor(100, 100).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), mask.GetPixelColor(200, 200).ToArgb());
+
+            // A second pick on the same selection keeps to the same area.
+            project.GreenDropper(20, 20);
+            Assert.Equal(Color.Black.ToArgb(), mask.GetPixelColor(200, 200).ToArgb());
+        }
+
+        [Fact]
         public void SaveAsThenLoadGivesBackPhotoMaskAndSettings()
         {
             ProjectDataClass project = SmallProject();

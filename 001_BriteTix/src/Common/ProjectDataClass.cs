@@ -233,7 +233,10 @@ namespace BriteTix.Common
         {
             ClearOriginalImage();
             ClearPreprocessedImage();
-            RasterImage Image = new RasterImage(System.Drawing.Image.FromFile(FileName));
+            RasterImage Image;
+            // The pixels are copied, so the file is released at once.
+            using (System.Drawing.Image Source = System.Drawing.Image.FromFile(FileName))
+                Image = new RasterImage(Source);
             if ( Image != null )
             {
                 OriginalImageFileName = Path.GetFileNameWithoutExtension(FileName);
@@ -254,7 +257,10 @@ namespace BriteTix.Common
         public void ImportBackground(string FileName)
         {
             ClearBackground();
-            RasterImage Image = new RasterImage(System.Drawing.Image.FromFile(FileName));
+            RasterImage Image;
+            // The pixels are copied, so the file is released at once.
+            using (System.Drawing.Image Source = System.Drawing.Image.FromFile(FileName))
+                Image = new RasterImage(Source);
             if (Image != null)
             {
                 _originalBackground = Image;
@@ -1114,11 +1120,12 @@ namespace BriteTix.Common
         //Method generates mask and returns lower Color
         private Color GreenDropper(RasterColor lower, RasterColor upper)
         {
-            rectLeftTop = GetPointCoordWithZoom(rectLeftTop);
-            rectRightBotton = GetPointCoordWithZoom(rectRightBotton);
+            // The selection stays in view coordinates; only these copies are in image coordinates.
+            Point TmpPoint1 = GetPointCoordWithZoom(rectLeftTop);
+            Point TmpPoint2 = GetPointCoordWithZoom(rectRightBotton);
 
             if ( !RectRegionIsEmpty() )
-                _preprocessedImage.AddRectangleToRegion(RasterRegionXForm.Default, new Rectangle(rectLeftTop.X, rectLeftTop.Y, rectWidth(), rectHeight()), RasterRegionCombineMode.Set);
+                _preprocessedImage.AddRectangleToRegion(RasterRegionXForm.Default, new Rectangle(TmpPoint1.X, TmpPoint1.Y, TmpPoint2.X - TmpPoint1.X, TmpPoint2.Y - TmpPoint1.Y), RasterRegionCombineMode.Set);
 
             _preprocessedImage.AddColorRgbRangeToRegion(lower, upper, _preprocessedImage.HasRegion?RasterRegionCombineMode.And:RasterRegionCombineMode.Set);
             byte[] regionData = _preprocessedImage.GetRegionData(null);
@@ -1268,7 +1275,9 @@ namespace BriteTix.Common
                     double k = Math.Min(k1, k2);
                     int resizedHeight = (int)(tmp.Height*k);
                     int resizedWidth = (int)(tmp.Width*k);
-                    tmp = SizeImage(tmp, resizedWidth, resizedHeight);
+                    IRasterImage resized = SizeImage(tmp, resizedWidth, resizedHeight);
+                    DisposeImageResource(ref tmp);
+                    tmp = resized;
                     
                     x = dest.Width/2 - tmp.Width/2;
                     y = dest.Height/2 - tmp.Height/2;
@@ -1355,8 +1364,6 @@ namespace BriteTix.Common
             string path = Path.Combine(Path.GetTempPath(), Consts.TmpZipFile);
         
             //deleting if has present
-            if (File.Exists(FileName))
-                File.Delete(FileName);
             if (File.Exists(path))
                 File.Delete(path);
 
@@ -1372,7 +1379,13 @@ namespace BriteTix.Common
                 fileStream.Close();
             }
 
-            ZipSvc.Zip(new System.Collections.ArrayList(new string[] { path }), FileName);
+            // The archive is written beside the project and takes its name only once it is
+            // complete, so a failed save leaves the previous project file as it was.
+            string zipFile = FileName + ".tmp";
+            ZipSvc.Zip(new System.Collections.ArrayList(new string[] { path }), zipFile);
+            if (File.Exists(FileName))
+                File.Delete(FileName);
+            File.Move(zipFile, FileName);
             if (File.Exists(path))
                 File.Delete(path);
             ProjectChanged = false;
@@ -1388,6 +1401,7 @@ namespace BriteTix.Common
             ZipSvc.UnZip(FileName, path);
             FileStream fileStream = new FileStream(file, FileMode.Open);
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ProjectBinder();
 
             try
             {
@@ -1405,6 +1419,27 @@ namespace BriteTix.Common
             }
 
 
+        }
+
+        /// <summary>
+        /// Lets a project file rebuild only the types a saved project holds, so a file from
+        /// elsewhere can't have other objects made while it is read.
+        /// </summary>
+        private sealed class ProjectBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] ProjectTypes = {
+                typeof(ProjectDataClass), typeof(ToolBoxStateClass), typeof(ImageColorMode),
+                typeof(Consts.ToolBoxCursorMode), typeof(Consts.EraseGreenFigure), typeof(Consts.ToolBoxTabsEnum),
+                typeof(RasterImage), typeof(RasterColor), typeof(RasterByteOrder), typeof(RasterViewPerspective),
+                typeof(Point), typeof(List<Point>) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in ProjectTypes)
+                    if (type.FullName == typeName)
+                        return type;
+                throw new System.Runtime.Serialization.SerializationException("Not a project type: " + typeName);
+            }
         }
 
         //экспорт 
@@ -1505,9 +1540,9 @@ namespace BriteTix.Common
             if (_viewImage.HasRegion)
             {
                 ExecRemoveRedEyeCommand(_viewImage);
-                rectLeftTop = GetPointCoordWithZoom(rectLeftTop);
-                rectRightBotton = GetPointCoordWithZoom(rectRightBotton);
-                Rectangle NewRect = new Rectangle(rectLeftTop.X, rectLeftTop.Y, rectWidth(), rectHeight());
+                Point TmpPoint1 = GetPointCoordWithZoom(rectLeftTop);
+                Point TmpPoint2 = GetPointCoordWithZoom(rectRightBotton);
+                Rectangle NewRect = new Rectangle(TmpPoint1.X, TmpPoint1.Y, TmpPoint2.X - TmpPoint1.X, TmpPoint2.Y - TmpPoint1.Y);
                 _preprocessedImage.AddRectangleToRegion(RasterRegionXForm.Default, NewRect, RasterRegionCombineMode.Set);
                 _viewOriginalImage.AddRectangleToRegion(RasterRegionXForm.Default, NewRect, RasterRegionCombineMode.Set);
                 
@@ -1526,6 +1561,7 @@ namespace BriteTix.Common
 
         public void InitRestoreImage()
         {
+            DisposeImageResource(ref ImgRestoreAfterCursor);
             ImgRestoreAfterCursor = _viewImage.Clone();
         }
 
@@ -1610,8 +1646,8 @@ namespace BriteTix.Common
 
         public void ClearViewModeImage()
         {
-            RegModeImage = null;
-            GBModeImage = null;
+            DisposeImageResource(ref RegModeImage);
+            DisposeImageResource(ref GBModeImage);
         }
         public IRasterImage GetRegModeImage(int PBoxWidth, int PBoxHeigth)
         {
