@@ -61,8 +61,15 @@ public class ZipSvc
         //here we hand over the file pointer and the destination folder
         //to an internal function which does the extraction
         ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(ZipFile);
-        ExtractZipFile(zip, DestFolder); 
-        zip.Close();
+        try
+        {
+            ExtractZipFile(zip, DestFolder); 
+        }
+        finally
+        {
+            // The archive is closed even when extraction fails, so the file is not left locked.
+            zip.Close();
+        }
     }
 /// this function goes with help of the SharpZipLib through the file tree of a zipp file
 //// it creates each folder which is defined in the zipp file in the passed folder

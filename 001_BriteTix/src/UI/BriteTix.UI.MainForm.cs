@@ -229,6 +229,7 @@ namespace BriteTix.UI
                     ProjectData.ClearViewModeImage();
 
                     RefreshPictureViewer(true);
+                    this.Cursor = Cursors.Default;
 				}
                 catch
                 {
@@ -299,6 +300,7 @@ namespace BriteTix.UI
                     ProjectData.ClearViewModeImage();
 					
 					RefreshPictureViewer(true);
+                    this.Cursor = Cursors.Default;
 
 					// The size check only informs. The imported background is kept even when it is
 					// smaller than the photo.

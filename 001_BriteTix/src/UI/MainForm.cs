@@ -24,6 +24,7 @@ namespace BriteTix.UI
         private bool resizebegun;
         private Point _mouseLocation;
         private FileDialogExtender _extender = new FileDialogExtender();
+        private Cursor _eyeDropperCursor;
 
         public LocalActivateData LocalActivateData;
 
@@ -354,9 +355,11 @@ namespace BriteTix.UI
                     PictureViewer.Cursor = Cursors.Hand;
                     break;
                 case ToolBoxCursorMode.GetColor:
-                    // A new cursor is built from the embedded resource on every refresh in
-                    // GetColor mode. The resource name must match the embedded file exactly.
-                    PictureViewer.Cursor = new Cursor(Assembly.GetExecutingAssembly().GetManifestResourceStream("BriteTix.Resources.EyeDropper.cur"));
+                    // The cursor is built once from the embedded resource and kept for later
+                    // refreshes. The resource name must match the embedded file exactly.
+                    if (_eyeDropperCursor == null)
+                        _eyeDropperCursor = new Cursor(Assembly.GetExecutingAssembly().GetManifestResourceStream("BriteTix.Resources.EyeDropper.cur"));
+                    PictureViewer.Cursor = _eyeDropperCursor;
                     break;
                 default:
                     PictureViewer.Cursor = Cursors.Default;
@@ -661,7 +664,11 @@ namespace BriteTix.UI
 
         private void SetMenuButtonImage(Label btn, string imageName)
         {
+            // Each call makes a new picture, so the one it replaces is released.
+            Image old = btn.Image;
             btn.Image = GetResourceImage(imageName);
+            if (old != null)
+                old.Dispose();
         }
 
         #endregion
