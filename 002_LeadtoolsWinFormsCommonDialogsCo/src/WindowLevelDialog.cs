@@ -373,6 +373,10 @@ namespace Leadtools.WinForms.CommonDialogs.Color
                 {
                     components.Dispose();
                 }
+                if(_windowChangeCursor != null)
+                {
+                    _windowChangeCursor.Dispose();
+                }
             }
          base.Dispose( disposing );
       }
@@ -556,6 +560,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
         private int _maxXScreen;
         private int _maxYScreen;
         private System.Windows.Forms.Cursor _oldCursor;
+        private System.Windows.Forms.Cursor _windowChangeCursor;
         private Label _lblLow;
         private Label _lblLowValue;
         private Label _lblHighValue;
@@ -1340,7 +1345,13 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          // then restores the value.
          if(_acceptWidthNotify && _tbWindowWidth.Text != string.Empty)
          {
-            int width = Convert.ToInt32(_tbWindowWidth.Text);
+            int width;
+            // Pasted text that is no number is undone, as an over-range width is.
+            if(!Int32.TryParse(_tbWindowWidth.Text, out width))
+            {
+               this._tbWindowWidth.Text = _windowWidth.ToString();
+               return;
+            }
             if(_windowWidth != width)
             {
                // Zero, negative and over-range widths revert the text at once and leave the window
@@ -1429,7 +1440,13 @@ namespace Leadtools.WinForms.CommonDialogs.Color
       {
          if(_acceptCenterNotify && _tbWindowCenter.Text != string.Empty)
          {
-            int center = Convert.ToInt32(_tbWindowCenter.Text);
+            int center;
+            // Pasted text that is no number is undone at once, so LostFocus never reads it.
+            if(!Int32.TryParse(_tbWindowCenter.Text, out center))
+            {
+               _tbWindowCenter.Text = _windowCenter.ToString();
+               return;
+            }
             if(_windowCenter != center)
             {
                // An unusable centre is left in the box without effect. LostFocus later puts back a
@@ -1578,9 +1595,11 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          if(e.Button == MouseButtons.Right)
          {
             _oldCursor = _prviewRasterViewer.Cursor;
-            // The drag cursor is loaded from a resource embedded with this type. MouseUp restores
-            // the previous cursor.
-            _prviewRasterViewer.Cursor = new Cursor(typeof(WindowLevelDialog),"Resources.WindowLevelWindowChange.cur");
+            // The drag cursor is loaded once from a resource embedded with this type and released
+            // with the dialog. MouseUp restores the previous cursor.
+            if(_windowChangeCursor == null)
+               _windowChangeCursor = new Cursor(typeof(WindowLevelDialog),"Resources.WindowLevelWindowChange.cur");
+            _prviewRasterViewer.Cursor = _windowChangeCursor;
             // The working-area size sets the remaining distance used to scale drag steps.
             _maxXScreen = SystemInformation.WorkingArea.Width;
             _maxYScreen = SystemInformation.WorkingArea.Height;
@@ -1731,15 +1750,16 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          // A lone "-" is treated like empty text while the user is still typing a negative number.
          if(_acceptFactorNotify && _tbLUTCurveFactor.Text != String.Empty  && _tbLUTCurveFactor.Text != "-")
          {
-            // A minus that is not the first character undoes the edit. The parse below then reads
-            // the restored value.
-            if(_tbLUTCurveFactor.Text.IndexOf("-") >= 0 && _tbLUTCurveFactor.Text.IndexOf("-") != 0)
+            // A minus that is not the first character, or pasted text that is no number, undoes the
+            // edit. The parse below then reads the restored value.
+            int newValue;
+            if((_tbLUTCurveFactor.Text.IndexOf("-") >= 0 && _tbLUTCurveFactor.Text.IndexOf("-") != 0) || !Int32.TryParse(_tbLUTCurveFactor.Text, out newValue))
             {
                _acceptFactorNotify = false;
                _tbLUTCurveFactor.Text = _internalFactor.ToString();
                _acceptFactorNotify = true;
             }
-            int newValue = Convert.ToInt32(_tbLUTCurveFactor.Text);
+            newValue = Convert.ToInt32(_tbLUTCurveFactor.Text);
             if(_internalFactor != newValue)
             {
                bool applyEffect = false;
@@ -1832,6 +1852,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
                   _trbLow.Value = dl.Value;
                }
             }
+            dl.Dispose();
          }
       }
 
@@ -1856,6 +1877,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
                   _trbHigh.Value = dl.Value;
                }
             }
+            dl.Dispose();
          }
       }
 
