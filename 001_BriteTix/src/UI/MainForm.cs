@@ -253,30 +253,30 @@ namespace BriteTix.UI
             }
         }
 
-        private Boolean flag = false;
-        private Boolean repeat = false;
+        private Boolean refreshingPictureViewer = false;
+        private Boolean refreshPictureViewerAgain = false;
 
         /// <summary>
         /// Re-entrancy guard. Application.DoEvents below can dispatch resize or click events that
-        /// call back in here. A nested call only sets repeat and returns, and the outer call then
-        /// runs once more with its own refreshToolBox argument.
+        /// call back in here. A nested call only sets refreshPictureViewerAgain and returns, and the
+        /// outer call then runs once more with its own refreshToolBox argument.
         /// </summary>
         private void RefreshPictureViewer(bool refreshToolBox)
         {
-            if (flag)
+            if (refreshingPictureViewer)
             {
-                repeat = true;
+                refreshPictureViewerAgain = true;
                 return;
             }
             else
             {
-                repeat = false;
+                refreshPictureViewerAgain = false;
             }
             if (refreshToolBox)
                 RefreshToolBox(false);
             
             PictureViewer.BeginUpdate();
-            flag = true;
+            refreshingPictureViewer = true;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -304,22 +304,22 @@ namespace BriteTix.UI
                 if (h > 0)
                 {
                     PictureViewer.Image = null;
-                    // Any refresh requested while messages are pumped here is caught by flag and
-                    // replayed through repeat.
+                    // Any refresh requested while messages are pumped here is caught by
+                    // refreshingPictureViewer and replayed through refreshPictureViewerAgain.
                     Application.DoEvents();
                     PictureViewer.Image = ProjectData.GetViewImage(h);
                 }
             }
             finally
             {
-                flag = false;
+                refreshingPictureViewer = false;
                 PictureViewer.EndUpdate();
                 this.Cursor = Cursors.Default;
             }
             Application.DoEvents();
-            // The replay happens after flag is cleared and EndUpdate has run, so it goes through
-            // the full body rather than bouncing off the guard.
-            if (repeat)
+            // The replay happens after refreshingPictureViewer is cleared and EndUpdate has run, so it
+            // goes through the full body rather than bouncing off the guard.
+            if (refreshPictureViewerAgain)
                 RefreshPictureViewer(refreshToolBox); 
             PictureViewer.Refresh();
         }
