@@ -1056,27 +1056,27 @@ namespace BriteTix.Common
             for (int i = 0; i < Duplicates; i++) 
             {
                 //Сдвигаем маску
-                IRasterImage tempImageForLuck = CreateRectImage(_maskImage, new Rectangle(Consts.MinMaskPartSize, 0, _maskImage.Width - Consts.MinMaskPartSize, _maskImage.Height));
-                IRasterImage luckyImage = _maskImage.Clone();
+                IRasterImage shiftedMask = CreateRectImage(_maskImage, new Rectangle(Consts.MinMaskPartSize, 0, _maskImage.Width - Consts.MinMaskPartSize, _maskImage.Height));
+                IRasterImage combinedMask = _maskImage.Clone();
                 #region Shift mask
-                CopyImage(tempImageForLuck, luckyImage, 2 * Consts.MinMaskPartSize, 0);
+                CopyImage(shiftedMask, combinedMask, 2 * Consts.MinMaskPartSize, 0);
 
                 //Вырезаем области
                 CombineFastCommand combineCommand = new CombineFastCommand();
-                combineCommand.DestinationRectangle = new Rectangle(0, 0, tempImageForLuck.Width, tempImageForLuck.Height);
+                combineCommand.DestinationRectangle = new Rectangle(0, 0, shiftedMask.Width, shiftedMask.Height);
                 combineCommand.SourcePoint = new Point(0, 0);
-                combineCommand.DestinationImage = luckyImage;
+                combineCommand.DestinationImage = combinedMask;
                 combineCommand.Flags = CombineFastCommandFlags.OperationOr;
-                combineCommand.Run(tempImageForLuck);
+                combineCommand.Run(shiftedMask);
 
                 InvertCommand invertCommand = new InvertCommand();
-                invertCommand.Run(luckyImage);
+                invertCommand.Run(combinedMask);
 
-                PaintMask(_maskImage, luckyImage, Color.Black);
+                PaintMask(_maskImage, combinedMask, Color.Black);
                 #endregion
 
-                ((IDisposable)tempImageForLuck).Dispose();
-                ((IDisposable)luckyImage).Dispose();
+                ((IDisposable)shiftedMask).Dispose();
+                ((IDisposable)combinedMask).Dispose();
             }
             #region обновление картинки
             if (refreshViewImage) RefreshViewImage();
