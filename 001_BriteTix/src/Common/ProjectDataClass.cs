@@ -65,7 +65,7 @@ namespace BriteTix.Common
         [NonSerialized]private Point     rectRightBotton = new Point(0, 0);
         [NonSerialized]private Color BGDominateColor = Color.Empty;
         
-        [NonSerialized]public bool       IsFlag = false;
+        [NonSerialized]public bool       ShowDebugImage = false;
         [NonSerialized]public bool       IsRegisteredVersion;      //     Registered?
 
         [NonSerialized]public string     ProjectFileName;          // 项目 Project path

@@ -87,7 +87,7 @@ namespace BriteTix.UI
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.pbEdge = new System.Windows.Forms.PictureBox();
             this.SaveSxportButtonsPanel = new System.Windows.Forms.Panel();
-            this.cbFlag = new System.Windows.Forms.CheckBox();
+            this.cbShowDebugImage = new System.Windows.Forms.CheckBox();
             this.InternetResources = new BriteTix.Common.MenuItem();
             this.PrintButton = new BriteTix.Common.MenuItem();
             this.ExportProjectButton = new BriteTix.Common.MenuItem();
@@ -952,7 +952,7 @@ namespace BriteTix.UI
             // SaveSxportButtonsPanel
             // 
             this.SaveSxportButtonsPanel.BackColor = System.Drawing.Color.Transparent;
-            this.SaveSxportButtonsPanel.Controls.Add(this.cbFlag);
+            this.SaveSxportButtonsPanel.Controls.Add(this.cbShowDebugImage);
             this.SaveSxportButtonsPanel.Controls.Add(this.InternetResources);
             this.SaveSxportButtonsPanel.Controls.Add(this.PrintButton);
             this.SaveSxportButtonsPanel.Controls.Add(this.ExportProjectButton);
@@ -965,18 +965,18 @@ namespace BriteTix.UI
             this.SaveSxportButtonsPanel.Size = new System.Drawing.Size(203, 171);
             this.SaveSxportButtonsPanel.TabIndex = 2;
             // 
-            // cbFlag
+            // cbShowDebugImage
             // 
-            this.cbFlag.AutoSize = true;
-            this.cbFlag.BackColor = System.Drawing.Color.Transparent;
-            this.cbFlag.Location = new System.Drawing.Point(74, 12);
-            this.cbFlag.Name = "cbFlag";
-            this.cbFlag.Size = new System.Drawing.Size(120, 17);
-            this.cbFlag.TabIndex = 21;
-            this.cbFlag.Text = "Show Debug Image";
-            this.cbFlag.UseVisualStyleBackColor = false;
-            this.cbFlag.Visible = false;
-            this.cbFlag.CheckedChanged += new System.EventHandler(this.cbFlag_CheckedChanged);
+            this.cbShowDebugImage.AutoSize = true;
+            this.cbShowDebugImage.BackColor = System.Drawing.Color.Transparent;
+            this.cbShowDebugImage.Location = new System.Drawing.Point(74, 12);
+            this.cbShowDebugImage.Name = "cbShowDebugImage";
+            this.cbShowDebugImage.Size = new System.Drawing.Size(120, 17);
+            this.cbShowDebugImage.TabIndex = 21;
+            this.cbShowDebugImage.Text = "Show Debug Image";
+            this.cbShowDebugImage.UseVisualStyleBackColor = false;
+            this.cbShowDebugImage.Visible = false;
+            this.cbShowDebugImage.CheckedChanged += new System.EventHandler(this.cbShowDebugImage_CheckedChanged);
             // 
             // InternetResources
             // 
@@ -3401,7 +3401,7 @@ namespace BriteTix.UI
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.PictureBox pbEdge;
         private System.Windows.Forms.Panel SaveSxportButtonsPanel;
-        private System.Windows.Forms.CheckBox cbFlag;
+        private System.Windows.Forms.CheckBox cbShowDebugImage;
         private BriteTix.Common.MenuItem InternetResources;
         private BriteTix.Common.MenuItem PrintButton;
         private BriteTix.Common.MenuItem ExportProjectButton;

@@ -537,9 +537,9 @@ namespace BriteTix.UI
         #endregion
 
         #region " Tab Touch Up "
-        private void cbFlag_CheckedChanged(object sender, EventArgs e)
+        private void cbShowDebugImage_CheckedChanged(object sender, EventArgs e)
         {
-            ProjectData.IsFlag = cbFlag.Checked;
+            ProjectData.ShowDebugImage = cbShowDebugImage.Checked;
         }
 
         private void ResetImage(object sender, EventArgs e)
