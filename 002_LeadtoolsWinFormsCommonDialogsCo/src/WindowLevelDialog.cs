@@ -1395,13 +1395,13 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
          if(CurveMode == WindowLevelCurveMode.Linear)
          {
-            int wndwdth = Convert.ToInt32(_tbWindowWidth.Text);
-            if(wndwdth < 0)
+            int width = Convert.ToInt32(_tbWindowWidth.Text);
+            if(width < 0)
             {
                _tbWindowWidth.Text = _windowWidth.ToString();
                DoEffect();
             }
-            if(wndwdth > (_maxValue - _minValue))
+            if(width > (_maxValue - _minValue))
             {
                _tbWindowWidth.Text = _windowWidth.ToString();
                DoEffect();
@@ -1420,15 +1420,15 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
          if(CurveMode == WindowLevelCurveMode.Linear)
          {
-            int wndCnt = Convert.ToInt32(_tbWindowCenter.Text);
+            int center = Convert.ToInt32(_tbWindowCenter.Text);
             // Both checks may rewrite the box. The second one uses the value that was parsed
             // before the first rewrite.
-            if(!CheckCenter(wndCnt))
+            if(!CheckCenter(center))
             {
                _tbWindowCenter.Text = GetCenterValue().ToString();
                DoEffect();
             }
-            if(wndCnt < _minValue || wndCnt > _maxValue)
+            if(center < _minValue || center > _maxValue)
             {
                _tbWindowCenter.Text = GetCenterValue().ToString();
                DoEffect();
