@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriteTix.Tests
 {
-    /// <summary>Photo jobs through ProjectDataClass, as the main window drives it: import, view, job.</summary>
+    /// <summary>The photo tools through ProjectDataClass, as the main window drives them: import, view, then the tool.</summary>
     public class ProjectDataTests
     {
         private const int ViewerHeight = 300;
