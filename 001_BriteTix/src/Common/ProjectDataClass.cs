@@ -209,8 +209,7 @@ namespace BriteTix.Common
         private Point GetPointCoordWithZoom(Point CurPoint)
         {
             double coeff = 1.0 * Zoom * _newSize.Width / _viewImage.Width;
-            Point coord = ViewTopLeft;
-            CurPoint.X = (int)(coord.X + 0.5 + 1.0 * CurPoint.X * coeff);
+            CurPoint.X = (int)(ViewTopLeft.X + 0.5 + 1.0 * CurPoint.X * coeff);
             CurPoint.Y = (int)(ViewTopLeft.Y + 0.5 + 1.0 * CurPoint.Y * coeff);
             return CurPoint;
         }
@@ -224,7 +223,7 @@ namespace BriteTix.Common
         {
             if ( CurImage != null )
             {
-                ((IDisposable)CurImage).Dispose();
+                CurImage.Dispose();
                 CurImage = null;
             }
         }
@@ -344,8 +343,8 @@ namespace BriteTix.Common
                     try
                     {
                         //Set rect to center of screen
-                        int BGMoveViewTopLeftX = _viewOriginalBackground.Width / 2 - (int)(rectWidth() ) / 2 - rectLeftTop.X;
-                        int BGMoveViewTopLeftY = _viewOriginalBackground.Height / 2 - (int)(rectHeight() ) / 2 - rectLeftTop.Y;
+                        int BGMoveViewTopLeftX = _viewOriginalBackground.Width / 2 - rectWidth() / 2 - rectLeftTop.X;
+                        int BGMoveViewTopLeftY = _viewOriginalBackground.Height / 2 - rectHeight() / 2 - rectLeftTop.Y;
                         BGMoveViewTopLeft(BGMoveViewTopLeftX, BGMoveViewTopLeftY);
 
                         //Select min helper zoom
@@ -369,8 +368,8 @@ namespace BriteTix.Common
                     try
                     {
                         //Set rect to center of screen
-                        int MoveViewTopLeftX = _viewImage.Width / 2 - (int)(rectWidth() ) / 2 - rectLeftTop.X;
-                        int MoveViewTopLeftY = _viewImage.Height / 2 - (int)(rectHeight() ) / 2 - rectLeftTop.Y;
+                        int MoveViewTopLeftX = _viewImage.Width / 2 - rectWidth() / 2 - rectLeftTop.X;
+                        int MoveViewTopLeftY = _viewImage.Height / 2 - rectHeight() / 2 - rectLeftTop.Y;
                         MoveViewTopLeft(MoveViewTopLeftX, MoveViewTopLeftY);
 
                         //Select min helper zoom
@@ -535,7 +534,7 @@ namespace BriteTix.Common
                     }
                     finally
                     {
-                        if (resizeCommand.DestinationImage != null) ((IDisposable)resizeCommand.DestinationImage).Dispose();
+                        if (resizeCommand.DestinationImage != null) resizeCommand.DestinationImage.Dispose();
                         resizeCommand.DestinationImage = null;
                     }
                     _DefaultTopLeft.X = -(_newSize.Width - _preprocessedImage.Width) / 2;
@@ -583,8 +582,7 @@ namespace BriteTix.Common
         //get new size of image we need to port
         private Size GetNewSize()
         {
-            Size res = new Size();
-            res = new Size((int)(_toolBoxState.InchSize.Width * _originalImage.XResolution), (int)(_toolBoxState.InchSize.Height * _originalImage.YResolution));
+            Size res = new Size((int)(_toolBoxState.InchSize.Width * _originalImage.XResolution), (int)(_toolBoxState.InchSize.Height * _originalImage.YResolution));
             double k1 = 1.0 * _originalImage.Width / res.Width;      //коэффициент уменьшения ширины
             double k2 = 1.0 * _originalImage.Height / res.Height;    //коэффициент уменьшения высоты
             if (k1 > 1.0 || k2 > 1.0)
@@ -800,7 +798,7 @@ namespace BriteTix.Common
                     if (viewOriginalBackground != null)
                     {
                         DisposeImageResource(ref Background);
-                        Background = (RasterImage)viewOriginalBackground.Clone();
+                        Background = viewOriginalBackground.Clone();
                         SetBGColorParameter(Background);
                         viewImage.AddMaskToRegion(RasterRegionXForm.Default, viewMaskImage, RasterRegionCombineMode.Set);
                         CopyImage(Background, viewImage, 0, 0);
@@ -1048,7 +1046,7 @@ namespace BriteTix.Common
                 _maskImage.AddMaskToRegion(null, edgeMask, RasterRegionCombineMode.Set);
                 fillCommand.Run(_maskImage);
                 _maskImage.MakeRegionEmpty();
-                ((IDisposable)edgeMask).Dispose();
+                edgeMask.Dispose();
             }
 
             //Удаляем маленькие маски
@@ -1075,8 +1073,8 @@ namespace BriteTix.Common
                 PaintMask(_maskImage, combinedMask, Color.Black);
                 #endregion
 
-                ((IDisposable)shiftedMask).Dispose();
-                ((IDisposable)combinedMask).Dispose();
+                shiftedMask.Dispose();
+                combinedMask.Dispose();
             }
             #region обновление картинки
             if (refreshViewImage) RefreshViewImage();
@@ -1088,8 +1086,7 @@ namespace BriteTix.Common
         public Color GreenDropper(int viewCenterX, int viewCenterY)
         {
             double coeff = 1.0 * Zoom * _newSize.Width / _viewImage.Width;
-            Point viewCoord = ViewTopLeft;
-            int centerViewCoordX = viewCoord.X + (int)(0.5 + viewCenterX * coeff);
+            int centerViewCoordX = ViewTopLeft.X + (int)(0.5 + viewCenterX * coeff);
             int centerViewCoordY = ViewTopLeft.Y + (int)(0.5 + viewCenterY * coeff);
 
             RasterColor color = _preprocessedImage.GetPixelColor(
@@ -1483,11 +1480,10 @@ namespace BriteTix.Common
                 RefreshViewImage(ref ExportedImage, ref ExportedImage, ref tmpImg, ref ExportBackground, true);
                 DisposeImageResource(ref tmpImg); 
                 //resize on final destination
-                Size resExportedImageSize;
-                resExportedImageSize = new Size((int) (_toolBoxState.InchSize.Width * Consts.ExportDPI),
-                                                (int) (_toolBoxState.InchSize.Height * Consts.ExportDPI));
+                Size resExportedImageSize = new Size((int) (_toolBoxState.InchSize.Width * Consts.ExportDPI),
+                                                     (int) (_toolBoxState.InchSize.Height * Consts.ExportDPI));
                 IRasterImage resizeExportImage = SizeImage(ExportedImage, resExportedImageSize.Width, resExportedImageSize.Height);
-                ((IDisposable)ExportedImage).Dispose();
+                ExportedImage.Dispose();
                 ExportedImage = resizeExportImage;
                 ExportedImage.XResolution = Consts.ExportDPI;
                 ExportedImage.YResolution = Consts.ExportDPI;
@@ -1515,10 +1511,10 @@ namespace BriteTix.Common
         {
             CommonDialog cd = new CommonDialogClass();
             Vector fileToPrint = new VectorClass();
-            object file = (object) FileName;
+            object file = FileName;
             fileToPrint.Add( ref file, 0);
 
-            object objFiles = (object)fileToPrint;
+            object objFiles = fileToPrint;
             cd.ShowPhotoPrintingWizard(ref objFiles);            
         }
         #endregion
@@ -1572,14 +1568,13 @@ namespace BriteTix.Common
             {
                 //Сохранение выбранной области
                 Rectangle CurRect = new Rectangle(rectLeftTop.X, rectLeftTop.Y, rectWidth(), rectHeight());
-                IRasterImage MaskedImage;
-                MaskedImage = _viewOriginalImage.Clone();
+                IRasterImage MaskedImage = _viewOriginalImage.Clone();
                 try
                 {
                     PaintMask(MaskedImage, _viewMaskImage, Color.White);
                     DisposeImageResource(ref RasterForBlemish);
                     RasterForBlemish = CreateRectImage(MaskedImage, CurRect);
-                } finally { ((IDisposable)MaskedImage).Dispose(); }
+                } finally { MaskedImage.Dispose(); }
                 //Сохранение полностью обесцвеченного изображения
                 DisposeImageResource(ref RasterForBlemishDefaultColor);
                 RasterForBlemishDefaultColor = RasterForBlemish.Clone();
@@ -1711,8 +1706,7 @@ namespace BriteTix.Common
         #region Жидкий задник
         public void BGSetDominateColor(int viewCenterX, int viewCenterY, bool refreshViewImage)
         {
-            RasterColor TmpColor = _viewImage.GetPixelColor(viewCenterY, viewCenterX);
-            BGDominateColor = TmpColor.ToGdiPlusColor();
+            BGDominateColor = _viewImage.GetPixelColor(viewCenterY, viewCenterX).ToGdiPlusColor();
             if (refreshViewImage)
                 RefreshViewImage();
         }
