@@ -405,13 +405,13 @@ namespace BriteTix.UI
         {
             if (ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.EraseGreen)
                 ProjectData.PaintEraseGreenFigure(e.X - PictureViewer.AutoScrollPosition.X, e.Y - PictureViewer.AutoScrollPosition.Y
-                    , e.Button == MouseButtons.Left ? false : true);
+                    , e.Button != MouseButtons.Left);
             if (ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.RedEye || ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.SelRasterForBlemish
                 || ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.SelectAreaZoom || ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.SelectAreaGreenDropper)
                 ProjectData.DrawRectRegion(e.X - PictureViewer.AutoScrollPosition.X, e.Y - PictureViewer.AutoScrollPosition.Y, ProjectData.ViewImage);
             if (ProjectData.ToolBoxState.Mode == ToolBoxCursorMode.BlemishRemover)
                 ProjectData.ApplyBlemishRemoverEffect(e.X - PictureViewer.AutoScrollPosition.X, e.Y - PictureViewer.AutoScrollPosition.Y
-                    , e.Button == MouseButtons.Left ? false : true);
+                    , e.Button != MouseButtons.Left);
         }
 
         private void PictureViewer_MouseUp(object sender, MouseEventArgs e)
