@@ -274,8 +274,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
           else
           {
             // A value with no range bit is rejected before anything is stored.
-            ArgumentOutOfRangeException exc = new ArgumentOutOfRangeException("WindowLevelFlags should include either Outside or Inside");
-            throw exc;
+            throw new ArgumentOutOfRangeException("WindowLevelFlags should include either Outside or Inside");
           }
 
           if ((value & RasterPaletteWindowLevelFlags.Linear) == RasterPaletteWindowLevelFlags.Linear)
@@ -296,8 +295,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
           }
           else
           {
-            ArgumentOutOfRangeException exc = new ArgumentOutOfRangeException("WindowLevelFlags should include one (Linear, Sigmoid, Logarithmic or Exponential)");
-            throw exc;
+            throw new ArgumentOutOfRangeException("WindowLevelFlags should include one (Linear, Sigmoid, Logarithmic or Exponential)");
           }
 
           // The flags are stored only after both the range and the curve checks pass.
@@ -731,20 +729,17 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          // size, and on OK the result is copied back into it.
          if(LookupTable == null)
          {
-            ArgumentNullException exc = new ArgumentNullException("LookupTable","you should allocate RasterColor array");
-           throw exc;
+            throw new ArgumentNullException("LookupTable","you should allocate RasterColor array");
          }
          if(LookupTable.Length == 0)
          {
-            ArgumentNullException exc = new ArgumentNullException("LookupTable","you should allocate RasterColor array");
-           throw exc;
+            throw new ArgumentNullException("LookupTable","you should allocate RasterColor array");
          }
         
          // Low may equal High here. GetWidthValue then resets the internal levels to 0..1.
          if(Low > High)
          {
-            ArgumentOutOfRangeException exc = new ArgumentOutOfRangeException("Low","Low value shouldn not be greater that High value");
-            throw exc;
+            throw new ArgumentOutOfRangeException("Low","Low value shouldn not be greater that High value");
          }
 
          // Edits go to a separate table, so the caller's LookupTable changes only when OK is
@@ -801,8 +796,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          {
             if(Image == null)
             {
-               ArgumentNullException exc = new ArgumentNullException("Image","You should pass valid RasterImage");
-               throw exc;
+               throw new ArgumentNullException("Image","You should pass valid RasterImage");
             }
             if(Image.IsAllocated)
             {
@@ -852,8 +846,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
             }
             else
             {
-               ArgumentNullException exc = new ArgumentNullException("Image","You should pass allocated RasterImage");
-               throw exc;
+               throw new ArgumentNullException("Image","You should pass allocated RasterImage");
             }
          }
          else
@@ -871,8 +864,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          {
              if (Image == null)
             {
-               ArgumentNullException exc = new ArgumentNullException("Image","You should pass valid RasterImage");
-               throw exc;
+               throw new ArgumentNullException("Image","You should pass valid RasterImage");
             }
 
             if(this.ZoomToFit)
@@ -1039,8 +1031,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
             {
                if(Image == null)
                {
-                  ArgumentNullException exc = new ArgumentNullException("Image","You should pass valid RasterImage");
-                  throw exc;
+                  throw new ArgumentNullException("Image","You should pass valid RasterImage");
                }
 
                Leadtools.ImageProcessing.CloneCommand c = new Leadtools.ImageProcessing.CloneCommand();
@@ -1095,8 +1086,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          // an error first.
          if(e.Percent > 100 || e.Percent < 0)
          {
-            Exception exc = new Exception("Internal error");
-            throw exc;
+            throw new Exception("Internal error");
          }
 
          _pbEffect.Value = e.Percent;
@@ -1117,8 +1107,7 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          _tbbZoomToNormal.Enabled = false;
          if(e.Percent > 100 || e.Percent < 0)
          {
-            Exception exc = new Exception("Internal error");
-            throw exc;
+            throw new Exception("Internal error");
          }
 
          _pbEffect.Value = e.Percent;
@@ -1479,13 +1468,11 @@ namespace Leadtools.WinForms.CommonDialogs.Color
       
       private bool CheckWidth(int width)
       {
-         int high = 0;
-         int low = 0;
-         high = _windowCenter + width/2;
+         int high = _windowCenter + width/2;
          // The window is split so that high minus low always equals the width, and an odd width
          // puts its extra unit below the centre. For example, centre 100 and width 7 give high 103
          // and low 96, while width 6 gives high 103 and low 97.
-         low = _windowCenter - width/2 - (width % 2);
+         int low = _windowCenter - width/2 - (width % 2);
          if(high < low)
          {
             return false;
@@ -1503,12 +1490,10 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
       private bool UpdateValues(int newWidth)
       {
-         int high = 0;
-         int low = 0;
-         high = _windowCenter + newWidth/2;
+         int high = _windowCenter + newWidth/2;
          // This uses the same split as CheckWidth. A window lying wholly outside [_minValue,
          // _maxValue] is rejected with nothing changed.
-         low = _windowCenter - newWidth/2 - (newWidth % 2);
+         int low = _windowCenter - newWidth/2 - (newWidth % 2);
          if(high < low)
          {
             return false;
@@ -1561,12 +1546,10 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
        private bool CheckCenter(int center)
        {
-         int high = 0;
-         int low = 0;
-         high = center + _windowWidth/2;
+         int high = center + _windowWidth/2;
          // The split matches UpdateLevelSlider, so a centre that passes here can be applied there
          // without leaving the slider range.
-         low = center - _windowWidth/2 - (_windowWidth % 2);
+         int low = center - _windowWidth/2 - (_windowWidth % 2);
          if(high < low)
          {
             return false;
@@ -1610,10 +1593,9 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
       private void _prviewRasterViewer_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
       {
-         Point pos = new Point(e.X,e.Y);
          if(e.Button == MouseButtons.Right)
          {
-            UpdateWindowWidthCenter(pos);
+            UpdateWindowWidthCenter(e.Location);
             DoEffect();
          }
 
@@ -1623,14 +1605,12 @@ namespace Leadtools.WinForms.CommonDialogs.Color
       {
          bool updated = false;
          int wndWidth = _windowWidth;
-         int tmp = 0;
-         int spacing = 1;
-         tmp = _maxXScreen - _windowChangeStartPos.X;
+         int pixelsToEdge = _maxXScreen - _windowChangeStartPos.X;
          
          // Horizontal drag sensitivity is the table size divided by the pixels left to the
          // screen's right edge. For example, 65536 entries and 1000 pixels give 65 levels per
          // pixel, with a minimum of 1.
-         spacing = LookupTable.Length/tmp;
+         int spacing = LookupTable.Length/pixelsToEdge;
 
          if(spacing <= 0)
          {
@@ -1653,13 +1633,11 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          }
 
          int wndCenter = _windowCenter;
-         tmp = 0;
-         spacing = 1;
-         tmp = _maxYScreen - _windowChangeStartPos.Y;
+         pixelsToEdge = _maxYScreen - _windowChangeStartPos.Y;
          
          // The vertical step uses half the table size over the pixels left to the bottom edge.
          // Dragging up raises the centre.
-         spacing = LookupTable.Length/2/tmp;
+         spacing = LookupTable.Length/2/pixelsToEdge;
 
          if(spacing <= 0)
          {
