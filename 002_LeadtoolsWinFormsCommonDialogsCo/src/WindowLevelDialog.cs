@@ -340,8 +340,8 @@ namespace Leadtools.WinForms.CommonDialogs.Color
          _internalLookupTable = null;
          _internalLowBit = _defaultLowBitValue;
          _internalHighBit = _defaultHighBitValue;
-         _internalLow = 0;
-         _internalHigh = 16;
+         _internalLow = _defaultMinValue;
+         _internalHigh = _defaultMaxValue;
          _internalsigned = false;
          _internalStartColor = new RasterColor(0x00,0x00,0x00);
          _internalEndColor = new RasterColor(0xFF,0xFF,0xFF);
